@@ -1,0 +1,7 @@
+namespace CCWin.SkinControl
+{
+    public partial class ImageForm
+    {
+        partial void InitializeBase(ImageForm form);
+    }
+}

@@ -1,0 +1,7 @@
+namespace CCWin.SkinControl
+{
+    public partial class SkinButtonThemeBase
+    {
+        partial void InitializeInstance(SkinButtonThemeBase instance);
+    }
+}
