@@ -283,9 +283,10 @@ namespace CCWin
                     return IntPtr.Zero;
                 }
                 // ToolTip keeps its window handle non-public, so it is read through reflection; in
-                // design mode zero is returned and no capture or copy happens.
+                // design mode, or where ToolTip has no such property, zero is returned and no
+                // capture or copy happens.
                 PropertyInfo property = typeof(System.Windows.Forms.ToolTip).GetProperty("Handle", BindingFlags.Instance | BindingFlags.NonPublic);
-                return (IntPtr)property.GetValue(this, null);
+                return property == null ? IntPtr.Zero : (IntPtr)property.GetValue(this, null);
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
