@@ -44,5 +44,47 @@ namespace CCWin.Properties
         {
             return GetBitmap("sxNepaC0bq");
         }
+
+        /// <summary>Scroll bar skin image (17 x 17).</summary>
+        internal static Bitmap ScrollHorzShaft
+        {
+            get { return GetBitmap("ScrollHorzShaft"); }
+        }
+
+        /// <summary>Scroll bar skin image (17 x 17).</summary>
+        internal static Bitmap ScrollHorzArrow
+        {
+            get { return GetBitmap("ScrollHorzArrow"); }
+        }
+
+        /// <summary>Scroll bar skin image (17 x 17).</summary>
+        internal static Bitmap ScrollHorzThumb
+        {
+            get { return GetBitmap("ScrollHorzThumb"); }
+        }
+
+        /// <summary>Scroll bar skin image (17 x 17).</summary>
+        internal static Bitmap ScrollVertShaft
+        {
+            get { return GetBitmap("ScrollVertShaft"); }
+        }
+
+        /// <summary>Scroll bar skin image (17 x 17).</summary>
+        internal static Bitmap ScrollVertArrow
+        {
+            get { return GetBitmap("ScrollVertArrow"); }
+        }
+
+        /// <summary>Scroll bar skin image (17 x 17).</summary>
+        internal static Bitmap ScrollVertThumb
+        {
+            get { return GetBitmap("ScrollVertThumb"); }
+        }
+
+        /// <summary>The scroll bar thumb's overlay while it is dragged (17 x 17).</summary>
+        internal static Bitmap Fader
+        {
+            get { return GetBitmap("Fader"); }
+        }
     }
 }

@@ -684,7 +684,7 @@ namespace CCWin.SkinControl
                 }
                 else
                 {
-                    SkinTools.CreateRegion(this, rectangle, _Radius, this.RoundStyle);
+                    RegionHelper.CreateRegion(this, rectangle, _Radius, this.RoundStyle);
                 }
                 _gdiRectangle = rectangle;
                 _gdiRadius = new int?(Radius);

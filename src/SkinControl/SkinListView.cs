@@ -316,7 +316,7 @@ namespace CCWin.SkinControl
 
         private System.ComponentModel.IContainer components;
 
-        cTreeView treeViewImpl;
+        ScrollBarHelper treeViewImpl;
 
         HeaderWindow headerReSubClasser;
 
@@ -341,7 +341,7 @@ namespace CCWin.SkinControl
         //添加跟踪滚动条
         void InitScrollBarSkin()
         {
-            treeViewImpl = new cTreeView(
+            treeViewImpl = new ScrollBarHelper(
                 Handle
                 , ScrollBarDrawImage.ScrollHorzShaft
                 , ScrollBarDrawImage.ScrollHorzArrow

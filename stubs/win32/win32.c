@@ -136,6 +136,29 @@ HANDLE GetDC(HANDLE hwnd) { (void)hwnd; return new_dc(1, 1); }
 
 int ReleaseDC(HANDLE hwnd, HANDLE hdc) { (void)hwnd; return free_dc(hdc); }
 
+HANDLE GetWindowDC(HANDLE hwnd) { (void)hwnd; return new_dc(1, 1); }
+
+BOOL GetClientRect(HANDLE hwnd, RECT *rect) { (void)hwnd; memset(rect, 0, sizeof *rect); return 0; }
+
+/* No frames: a client rectangle is its window rectangle. */
+BOOL AdjustWindowRectEx(RECT *rect, int style, BOOL menu, int exstyle) { (void)rect; (void)style; (void)menu; (void)exstyle; return 1; }
+
+BOOL OffsetRect(RECT *rect, int dx, int dy)
+{
+    if (!rect) return 0;
+    rect->left += dx; rect->right += dx;
+    rect->top += dy; rect->bottom += dy;
+    return 1;
+}
+
+int GetWindowLong(HANDLE hwnd, int index) { (void)hwnd; (void)index; return 0; }
+
+/* No native scroll bars. */
+BOOL GetScrollBarInfo(HANDLE hwnd, int object, void *info) { (void)hwnd; (void)object; (void)info; return 0; }
+
+/* An icon is a GDI+ bitmap, as Mono's Icon.FromHandle takes it. */
+BOOL DestroyIcon(HANDLE icon) { return icon && GdipDisposeImage(icon) == 0; }
+
 int SendMessage(HANDLE hwnd, unsigned msg, intptr_t wparam, intptr_t lparam) { (void)hwnd; (void)msg; (void)wparam; (void)lparam; return 0; }
 
 HANDLE FindWindow(const char *cls, const char *name) { (void)cls; (void)name; return NULL; }
@@ -143,6 +166,11 @@ HANDLE FindWindow(const char *cls, const char *name) { (void)cls; (void)name; re
 HANDLE FindWindowEx(HANDLE parent, HANDLE after, const char *cls, const char *name) { (void)parent; (void)after; (void)cls; (void)name; return NULL; }
 
 unsigned GetWindowThreadProcessId(HANDLE hwnd, unsigned *pid) { (void)hwnd; if (pid) *pid = 0; return 0; }
+
+/* ---- comctl32 ---- */
+
+/* A blank 16 x 16 icon: the stand-in holds no image lists. */
+HANDLE ImageList_GetIcon(HANDLE list, int index, unsigned flags) { (void)list; (void)index; (void)flags; return new_bitmap(16, 16); }
 
 /* ---- kernel32: there is no other process to open ---- */
 

@@ -1,0 +1,7 @@
+namespace CCWin.SkinControl
+{
+    public partial class SkinListBox
+    {
+        partial void InitializeListBox(SkinListBox listBox);
+    }
+}
