@@ -12,6 +12,11 @@ namespace CCWin
     {
         private IContainer components;
 
+        public Skin_VS()
+        {
+            InitializeComponent();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

@@ -67,7 +67,7 @@ namespace CCWin
         {
             // The outline follows bounds, radius and roundStyle; call again after a resize, or the
             // region keeps the old size.
-            CCWin.SkinClass.SkinTools.CreateRegion((System.Windows.Forms.Control)a, bounds, radius, roundStyle);
+            CCWin.SkinControl.RegionHelper.CreateRegion((System.Windows.Forms.Control)a, bounds, radius, roundStyle);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -86,5 +86,149 @@ namespace CCWin.Properties
         {
             get { return GetBitmap("Fader"); }
         }
+
+        /// <summary>Skin_VS: the close button, normal (45 x 20).</summary>
+        internal static Bitmap Icon_Clom()
+        {
+            return GetBitmap("Icon_Clom");
+        }
+
+        /// <summary>Skin_VS: the close button, hover (45 x 20).</summary>
+        internal static Bitmap Icon_Close_Mouse()
+        {
+            return GetBitmap("Icon_Close_Mouse");
+        }
+
+        /// <summary>Skin_VS: the close button, pressed (45 x 20).</summary>
+        internal static Bitmap Icon_Close_Down()
+        {
+            return GetBitmap("Icon_Close_Down");
+        }
+
+        /// <summary>Skin_VS: the max button, normal (25 x 20).</summary>
+        internal static Bitmap Icon_Max()
+        {
+            return GetBitmap("Icon_Max");
+        }
+
+        /// <summary>Skin_VS: the max button, hover (25 x 20).</summary>
+        internal static Bitmap Icon_Max_Mouse()
+        {
+            return GetBitmap("Icon_Max_Mouse");
+        }
+
+        /// <summary>Skin_VS: the max button, pressed (25 x 20).</summary>
+        internal static Bitmap Icon_Max_down()
+        {
+            return GetBitmap("Icon_Max_down");
+        }
+
+        /// <summary>Skin_VS: the restore button, normal (25 x 20).</summary>
+        internal static Bitmap Icon_Restore()
+        {
+            return GetBitmap("Icon_Restore");
+        }
+
+        /// <summary>Skin_VS: the restore button, hover (25 x 20).</summary>
+        internal static Bitmap Icon_Restore_Mouse()
+        {
+            return GetBitmap("Icon_Restore_Mouse");
+        }
+
+        /// <summary>Skin_VS: the restore button, pressed (25 x 20).</summary>
+        internal static Bitmap Icon_Restore_down()
+        {
+            return GetBitmap("Icon_Restore_down");
+        }
+
+        /// <summary>Skin_VS: the mini button, normal (26 x 20).</summary>
+        internal static Bitmap Icon_Mini()
+        {
+            return GetBitmap("Icon_Mini");
+        }
+
+        /// <summary>Skin_VS: the mini button, hover (26 x 20).</summary>
+        internal static Bitmap Icon_Mini_Mouse()
+        {
+            return GetBitmap("Icon_Mini_Mouse");
+        }
+
+        /// <summary>Skin_VS: the mini button, pressed (26 x 20).</summary>
+        internal static Bitmap Icon_Mini_down()
+        {
+            return GetBitmap("Icon_Mini_down");
+        }
+
+        /// <summary>Skin_DevExpress: the close button, normal (45 x 20).</summary>
+        internal static Bitmap DevExpressCloseNormal
+        {
+            get { return GetBitmap("DevExpressCloseNormal"); }
+        }
+
+        /// <summary>Skin_DevExpress: the close button, hover (45 x 20).</summary>
+        internal static Bitmap DevExpressCloseMouse
+        {
+            get { return GetBitmap("DevExpressCloseMouse"); }
+        }
+
+        /// <summary>Skin_DevExpress: the close button, pressed (45 x 20).</summary>
+        internal static Bitmap DevExpressCloseDown
+        {
+            get { return GetBitmap("DevExpressCloseDown"); }
+        }
+
+        /// <summary>Skin_DevExpress: the max button, normal (25 x 20).</summary>
+        internal static Bitmap DevExpressMaxNormal
+        {
+            get { return GetBitmap("DevExpressMaxNormal"); }
+        }
+
+        /// <summary>Skin_DevExpress: the max button, hover (25 x 20).</summary>
+        internal static Bitmap DevExpressMaxMouse
+        {
+            get { return GetBitmap("DevExpressMaxMouse"); }
+        }
+
+        /// <summary>Skin_DevExpress: the max button, pressed (25 x 20).</summary>
+        internal static Bitmap DevExpressMaxDown
+        {
+            get { return GetBitmap("DevExpressMaxDown"); }
+        }
+
+        /// <summary>Skin_DevExpress: the restore button, normal (25 x 20).</summary>
+        internal static Bitmap DevExpressRestoreNormal
+        {
+            get { return GetBitmap("DevExpressRestoreNormal"); }
+        }
+
+        /// <summary>Skin_DevExpress: the restore button, hover (25 x 20).</summary>
+        internal static Bitmap DevExpressRestoreMouse
+        {
+            get { return GetBitmap("DevExpressRestoreMouse"); }
+        }
+
+        /// <summary>Skin_DevExpress: the restore button, pressed (25 x 20).</summary>
+        internal static Bitmap DevExpressRestoreDown
+        {
+            get { return GetBitmap("DevExpressRestoreDown"); }
+        }
+
+        /// <summary>Skin_DevExpress: the mini button, normal (26 x 20).</summary>
+        internal static Bitmap DevExpressMiniNormal
+        {
+            get { return GetBitmap("DevExpressMiniNormal"); }
+        }
+
+        /// <summary>Skin_DevExpress: the mini button, hover (26 x 20).</summary>
+        internal static Bitmap DevExpressMiniMouse
+        {
+            get { return GetBitmap("DevExpressMiniMouse"); }
+        }
+
+        /// <summary>Skin_DevExpress: the mini button, pressed (26 x 20).</summary>
+        internal static Bitmap DevExpressMiniDown
+        {
+            get { return GetBitmap("DevExpressMiniDown"); }
+        }
     }
 }
