@@ -230,5 +230,41 @@ namespace CCWin.Properties
         {
             get { return GetBitmap("DevExpressMiniDown"); }
         }
+
+        /// <summary>The calendar's close button (13 x 13).</summary>
+        internal static Bitmap reset
+        {
+            get { return GetBitmap("reset"); }
+        }
+
+        /// <summary>The calendar's previous-year arrow (13 x 13).</summary>
+        internal static Bitmap YearLeft
+        {
+            get { return GetBitmap("YearLeft"); }
+        }
+
+        /// <summary>The calendar's previous-month arrow (13 x 13).</summary>
+        internal static Bitmap MonthLeft
+        {
+            get { return GetBitmap("MonthLeft"); }
+        }
+
+        /// <summary>The calendar's next-month arrow (13 x 13).</summary>
+        internal static Bitmap MonthRight
+        {
+            get { return GetBitmap("MonthRight"); }
+        }
+
+        /// <summary>The calendar's next-year arrow (13 x 13).</summary>
+        internal static Bitmap YearRight
+        {
+            get { return GetBitmap("YearRight"); }
+        }
+
+        /// <summary>The calendar's background (180 x 180).</summary>
+        internal static Bitmap Calendar_bg
+        {
+            get { return GetBitmap("Calendar_bg"); }
+        }
     }
 }

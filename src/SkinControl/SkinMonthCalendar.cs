@@ -129,10 +129,33 @@ namespace CCWin.SkinControl
                     days[tag].Font = new Font("微软雅黑", 8F);
                     days[tag].Location = new Point(setpX, setpY);
                     days[tag].TextAlign = ContentAlignment.MiddleRight;
+                    days[tag].MouseEnter += lab_Enter;
+                    days[tag].MouseLeave += lab_Leave;
+                    days[tag].MouseClick += lab_MouseClick;
                     tag++;
                 }
             }
             this.Controls.AddRange(days);
+        }
+
+        /// <summary>
+        /// 显示指定的月份：42 个日期标签从该月 1 日所在的星期日开始，逐行填入日期，
+        /// 前后月份的日期以灰色区分。
+        /// </summary>
+        private void ChangeCalendar(int year, int month)
+        {
+            this.dc = new DateTime(year, month, 1);
+            StartDate = dc.AddDays(-(int)dc.DayOfWeek);
+            EndDate = StartDate.AddDays(cutDate.Length - 1);
+            lb_year.Text = year + "年" + month + "月";
+            for (int i = 0; i < cutDate.Length; i++)
+            {
+                cutDate[i] = StartDate.AddDays(i);
+                Control lab = FindControl("CutDataDay" + i);
+                lab.Text = cutDate[i].Day.ToString();
+                lab.Tag = cutDate[i];
+                lab.ForeColor = cutDate[i].Month == month ? Color.Black : Color.Silver;
+            }
         }
 
         #region 象控件中添加内容
@@ -218,9 +241,10 @@ namespace CCWin.SkinControl
             SkinLabel lab = (SkinLabel)sender;
             if (SkinTimerPicker != null)
             {
-                // Year and month come from the displayed month in dc and the day from the label
-                // text, so the picker gets text like "2024-5-17".
-                SkinTimerPicker.text = this.dc.Year + "-" + this.dc.Month + "-" + lab.Text;
+                // The date comes from the label's Tag, so a day of the month before or after
+                // gives its own month; the picker gets text like "2024-5-17".
+                DateTime chooseData = Convert.ToDateTime(lab.Tag);
+                SkinTimerPicker.text = chooseData.Year + "-" + chooseData.Month + "-" + chooseData.Day;
                 // The text is written before the drop-down closes, so the picker has it when the
                 // calendar goes away.
                 SkinTimerPicker.SkinDropDownClose();
