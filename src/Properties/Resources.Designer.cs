@@ -266,5 +266,23 @@ namespace CCWin.Properties
         {
             get { return GetBitmap("Calendar_bg"); }
         }
+
+        /// <summary>PassKey: a key, normal (24 x 24).</summary>
+        internal static Bitmap PassKeyNormlBack
+        {
+            get { return GetBitmap("PassKeyNormlBack"); }
+        }
+
+        /// <summary>PassKey: a key under the pointer (24 x 24).</summary>
+        internal static Bitmap PassKeyMouseBack
+        {
+            get { return GetBitmap("PassKeyMouseBack"); }
+        }
+
+        /// <summary>PassKey: a key pressed, or caps lock and shift while held (24 x 24).</summary>
+        internal static Bitmap PassKeyDownBack
+        {
+            get { return GetBitmap("PassKeyDownBack"); }
+        }
     }
 }

@@ -77,7 +77,7 @@ namespace CCWin.SkinControl
 
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {
-            SkinTools.CreateRegion(this, 4);
+            RegionHelper.CreateRegion(this, new Rectangle(Point.Empty, Size), 4, RoundStyle.All);
             base.OnPaint(e);
         }
 

@@ -156,6 +156,9 @@ int GetWindowLong(HANDLE hwnd, int index) { (void)hwnd; (void)index; return 0; }
 /* No native scroll bars. */
 BOOL GetScrollBarInfo(HANDLE hwnd, int object, void *info) { (void)hwnd; (void)object; (void)info; return 0; }
 
+/* No window is animated, shown or hidden here. */
+BOOL AnimateWindow(HANDLE hwnd, int time, int flags) { (void)hwnd; (void)time; (void)flags; return 0; }
+
 /* An icon is a GDI+ bitmap, as Mono's Icon.FromHandle takes it. */
 BOOL DestroyIcon(HANDLE icon) { return icon && GdipDisposeImage(icon) == 0; }
 
