@@ -11,7 +11,7 @@ namespace CCWin.Tests
     {
         private class MouseListBox : SkinListBox
         {
-            public void Move(int x, int y) { OnMouseMove(new MouseEventArgs(MouseButtons.None, 0, x, y, 0)); }
+            public void MoveTo(int x, int y) { OnMouseMove(new MouseEventArgs(MouseButtons.None, 0, x, y, 0)); }
             public void Down(MouseButtons button, int x, int y) { OnMouseDown(new MouseEventArgs(button, 1, x, y, 0)); }
         }
 
@@ -52,7 +52,7 @@ namespace CCWin.Tests
                 box.Items.AddRange(new[] { new SkinListBoxItem("一"), new SkinListBoxItem("二"), new SkinListBoxItem("三") });
                 form.Show();
                 box.SelectedIndex = 2;
-                box.Move(100, 30);
+                box.MoveTo(100, 30);
                 using (Bitmap shot = Shot(box))
                 {
                     AssertPixel(row2, shot, 100, 10);

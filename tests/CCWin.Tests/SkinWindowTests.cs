@@ -16,7 +16,7 @@ namespace CCWin.Tests
         private class MouseVS : Skin_VS
         {
             public void Press(Point p) { OnMouseMove(At(p, MouseButtons.None)); OnMouseDown(At(p)); }
-            public void Click(Point p) { Press(p); OnMouseUp(At(p)); }
+            public void ClickAt(Point p) { Press(p); OnMouseUp(At(p)); }
             public void Drag(Point from, Point to) { OnMouseDown(At(from)); OnMouseMove(At(to)); OnMouseUp(At(to)); }
             public void Hover(Point p) { OnMouseMove(At(p, MouseButtons.None)); }
         }
@@ -82,7 +82,7 @@ namespace CCWin.Tests
                 }
                 form.Hover(new Point(150, 100));
                 Rectangle normal = form.Bounds;
-                form.Click(max);
+                form.ClickAt(max);
                 Assert.Equal(Screen.FromControl(form).WorkingArea, form.Bounds);
                 form.Hover(new Point(150, 100));
                 using (Bitmap shot = Shot(form))
@@ -91,7 +91,7 @@ namespace CCWin.Tests
                 }
                 form.Drag(new Point(150, 10), new Point(200, 40));
                 Assert.Equal(Screen.FromControl(form).WorkingArea, form.Bounds);
-                form.Click(new Point(form.Width - 8 - 45 - 2 - 13, 18));
+                form.ClickAt(new Point(form.Width - 8 - 45 - 2 - 13, 18));
                 Assert.Equal(normal, form.Bounds);
 
                 form.Drag(new Point(150, 10), new Point(200, 40));
@@ -99,7 +99,7 @@ namespace CCWin.Tests
                 form.Drag(new Point(150, 100), new Point(200, 140));
                 Assert.Equal(new Point(normal.X + 50, normal.Y + 30), form.Location);
 
-                form.Click(mini);
+                form.ClickAt(mini);
                 Wait(() => form.WindowState == FormWindowState.Minimized);
                 Assert.Equal(FormWindowState.Minimized, form.WindowState);
                 form.WindowState = FormWindowState.Normal;
@@ -110,7 +110,7 @@ namespace CCWin.Tests
                 form.Press(close);
                 form.Hover(new Point(150, 100));
                 Assert.False(closed);
-                form.Click(close);
+                form.ClickAt(close);
                 Assert.True(closed);
             }
         }
