@@ -22,13 +22,6 @@ namespace CCWin.Tests
             return bitmap;
         }
 
-        private static Bitmap Shot(Control control)
-        {
-            Bitmap shot = new Bitmap(control.Width, control.Height);
-            control.DrawToBitmap(shot, new Rectangle(Point.Empty, shot.Size));
-            return shot;
-        }
-
         private static void AssertPixel(Color expected, Bitmap shot, int x, int y)
         {
             Assert.Equal(expected.ToArgb(), shot.GetPixel(x, y).ToArgb());
@@ -53,7 +46,7 @@ namespace CCWin.Tests
                 form.Show();
                 box.SelectedIndex = 2;
                 box.MoveTo(100, 30);
-                using (Bitmap shot = Shot(box))
+                using (Bitmap shot = Screenshot.Of(box))
                 {
                     AssertPixel(row2, shot, 100, 10);
                     AssertPixel(hover, shot, 100, 30);
@@ -64,7 +57,7 @@ namespace CCWin.Tests
                 Assert.Equal("二", box.SelectedItem.ToString());
 
                 box.ImagePoint = false;
-                using (Bitmap shot = Shot(box))
+                using (Bitmap shot = Screenshot.Of(box))
                 {
                     int right = box.GetItemRectangle(0).Right;
                     AssertPixel(green, shot, right - 10, 10);
@@ -93,7 +86,7 @@ namespace CCWin.Tests
                     box.Items.RemoveAt(3);
                     box.Items.Remove(box.Items[2]);
                     Assert.Equal(2, box.Items.Count);
-                    using (Bitmap shot = Shot(box))
+                    using (Bitmap shot = Screenshot.Of(box))
                     {
                         Rectangle client = box.ClientRectangle;
                         AssertPixel(Color.Yellow, shot, client.Right - 5, client.Bottom - 5);
@@ -106,7 +99,7 @@ namespace CCWin.Tests
 
         private static Bitmap ShotPart(ListView list, string field)
         {
-            return Shot((Control)typeof(ListView).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list));
+            return Screenshot.Of((Control)typeof(ListView).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list));
         }
 
         private static Point Middle(ListViewItem item)

@@ -21,13 +21,6 @@ namespace CCWin.Tests
             public void Hover(Point p) { OnMouseMove(At(p, MouseButtons.None)); }
         }
 
-        private static Bitmap Shot(Form form)
-        {
-            Bitmap shot = new Bitmap(form.Width, form.Height);
-            form.DrawToBitmap(shot, new Rectangle(Point.Empty, shot.Size));
-            return shot;
-        }
-
         private static int CountDark(Bitmap shot, Rectangle area)
         {
             int count = 0;
@@ -62,7 +55,7 @@ namespace CCWin.Tests
 
                 Point close = new Point(form.Width - 8 - 22, 18), max = new Point(close.X - 22 - 2 - 13, 18), mini = new Point(max.X - 12 - 2 - 13, 18);
                 Rectangle title = new Rectangle(22, 2, 60, 31);
-                using (Bitmap shot = Shot(form))
+                using (Bitmap shot = Screenshot.Of(form))
                 {
                     Assert.Equal(Color.FromArgb(214, 219, 233).ToArgb(), shot.GetPixel(150, 30).ToArgb());
                     Assert.Equal(Color.Black.ToArgb(), shot.GetPixel(0, 100).ToArgb());
@@ -70,13 +63,13 @@ namespace CCWin.Tests
                     Assert.Equal(((Bitmap)form.CloseNormlBack).GetPixel(0, 0).ToArgb(), shot.GetPixel(close.X, close.Y).ToArgb());
                 }
                 form.EffectCaption = TitleType.None;
-                using (Bitmap shot = Shot(form))
+                using (Bitmap shot = Screenshot.Of(form))
                 {
                     Assert.Equal(0, CountDark(shot, title));
                 }
 
                 form.Press(close);
-                using (Bitmap shot = Shot(form))
+                using (Bitmap shot = Screenshot.Of(form))
                 {
                     Assert.Equal(((Bitmap)form.CloseDownBack).GetPixel(0, 0).ToArgb(), shot.GetPixel(close.X, close.Y).ToArgb());
                 }
@@ -85,7 +78,7 @@ namespace CCWin.Tests
                 form.ClickAt(max);
                 Assert.Equal(Screen.FromControl(form).WorkingArea, form.Bounds);
                 form.Hover(new Point(150, 100));
-                using (Bitmap shot = Shot(form))
+                using (Bitmap shot = Screenshot.Of(form))
                 {
                     Assert.Equal(((Bitmap)form.RestoreNormlBack).GetPixel(0, 0).ToArgb(), shot.GetPixel(form.Width - 8 - 45 - 2 - 13, 18).ToArgb());
                 }
@@ -125,7 +118,7 @@ namespace CCWin.Tests
                 Assert.Equal(30, form.CaptionHeight);
                 form.Show();
                 Application.DoEvents();
-                using (Bitmap shot = Shot(form))
+                using (Bitmap shot = Screenshot.Of(form))
                 {
                     Assert.Equal(Color.FromArgb(0, 144, 198).ToArgb(), shot.GetPixel(0, 100).ToArgb());
                     Assert.Equal(Color.White.ToArgb(), shot.GetPixel(1, 100).ToArgb());

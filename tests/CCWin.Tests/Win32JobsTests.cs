@@ -29,9 +29,7 @@ namespace CCWin.Tests
             tip.SetToolTip(control, text);
             tip.Show(text, control);
             Control window = (Control)typeof(ToolTip).GetField("tooltip_window", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tip);
-            Bitmap shot = new Bitmap(window.Width, window.Height);
-            window.DrawToBitmap(shot, new Rectangle(Point.Empty, shot.Size));
-            return shot;
+            return Screenshot.Of(window);
         }
 
         private static int Count(Bitmap shot, Color color)
