@@ -427,12 +427,14 @@ namespace CCWin
                 Rectangle rectText = new Rectangle(textLeft, rect.Y + textTop, rect.Width - armh * 2, rect.Height - textTop);
                 // The body text uses GenericTypographic, while the title keeps the vertically
                 // centred format.
+                stringFormat.Dispose();
                 stringFormat = StringFormat.GenericTypographic;
                 using (SolidBrush brush = new SolidBrush(Color.FromArgb(gAlpha, this.TipFore)))
                 {
                     graphics.DrawString(e.ToolTipText, e.Font, brush, (RectangleF)rectText, stringFormat);
                 }
             }
+            stringFormat.Dispose();
         }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

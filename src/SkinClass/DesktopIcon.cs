@@ -21,6 +21,10 @@ namespace CCWin.SkinClass
 
       public int SubItemIndex;
 
+      public int State;
+
+      public int StateMask;
+
       public IntPtr TextBuffer;
 
       public int TextMaxLength;
@@ -73,7 +77,7 @@ namespace CCWin.SkinClass
       DesktopIcon.GetWindowThreadProcessId(a, out processId);
       IntPtr intPtr = DesktopIcon.OpenProcess(56u, false, processId);
       // One block in the other process holds the request struct at its start and the text buffer
-      // right after it. On 32-bit that is 20 + 256 = 276 bytes, well within 4096.
+      // right after it. On 32-bit that is 28 + 256 = 284 bytes, well within 4096.
       IntPtr intPtr2 = DesktopIcon.VirtualAllocEx(intPtr, IntPtr.Zero, 4096u, 12288u, 4u);
       string[] array = new string[b];
       try
@@ -134,7 +138,7 @@ namespace CCWin.SkinClass
     [MethodImpl(MethodImplOptions.NoInlining)]
     public Point GetIcoPoint(string icoName)
     {
-      IntPtr a = DesktopIcon.FindWindow("WorkerW", null);
+      IntPtr a = DesktopIcon.FindWindow("Progman", null);
       a = DesktopIcon.FindWindowEx(a, IntPtr.Zero, "SHELLDLL_DefView", null);
       a = DesktopIcon.FindWindowEx(a, IntPtr.Zero, "SysListView32", null);
       int num = GetItemCount(a);

@@ -138,6 +138,7 @@ namespace CCWin.SkinControl
             g.DrawRectangle(System.Drawing.Pens.SteelBlue, 0, 0, 164, 34);
             b = new System.Drawing.SolidBrush(_SelectedColor);
             g.FillRectangle(b, 9, 5, 24, 24);
+            b.Dispose();
             g.DrawRectangle(System.Drawing.Pens.DarkCyan, Rect);
             base.OnPaint(e);
         }

@@ -73,14 +73,14 @@ namespace CCWin.SkinControl
             {
                 if (this.Image.Width > this.Width || this.Image.Height > this.Height)
                 {
-                    if (this.Image.Width > this.Width)
+                    if (this.Image.Width * this.Height > this.Image.Height * this.Width)
                     {
                         int scaledHeight = this.Width * this.image.Height / this.image.Width;
                         this.imageRectangle = new Rectangle(0, 0, this.Width, scaledHeight);
                     }
                     else
                     {
-                        // Reached only when the height alone is too large.
+                        // Reached when the image is relatively taller than the control.
                         int scaledWidth = this.Height * this.image.Width / this.image.Height;
                         this.imageRectangle = new Rectangle(0, 0, scaledWidth, this.Height);
                     }

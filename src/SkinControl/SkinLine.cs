@@ -34,7 +34,8 @@ namespace CCWin.SkinControl
             set 
             {
                 _lineHeight = value;
-                Height = Height + value;
+                // The line is drawn on y = 1, so the control is one pixel taller than the line.
+                Height = value + 1;
                 Invalidate();
             }
         }
@@ -68,6 +69,8 @@ namespace CCWin.SkinControl
             // The line is centred on y = 1 and inset one pixel from each side, so a 166-wide
             // control draws from x 1 to 165.
             e.Graphics.DrawLine(lp, new Point(1, 1), new Point(Width - 1, 1));
+            lp.Dispose();
+            bs.Dispose();
             // Calling the base last raises Paint, so attached handlers draw over the line.
             base.OnPaint(e);
         }

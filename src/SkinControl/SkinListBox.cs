@@ -871,7 +871,10 @@ namespace CCWin.SkinControl
                         }
                         else
                         {
-                            g.FillPath(new SolidBrush(baseColor), roundPath);
+                            using (SolidBrush solidBrush = new SolidBrush(baseColor))
+                            {
+                                g.FillPath(solidBrush, roundPath);
+                            }
                         }
                     }
                     if (drawGlass)
@@ -946,7 +949,10 @@ namespace CCWin.SkinControl
                     }
                     else
                     {
-                        g.FillRectangle(new SolidBrush(baseColor), rect);
+                        using (SolidBrush solidBrush = new SolidBrush(baseColor))
+                        {
+                            g.FillRectangle(solidBrush, rect);
+                        }
                     }
                     if (drawGlass)
                     {

@@ -292,14 +292,10 @@ namespace CCWin.SkinControl
         {
             switch (m.Msg)
             {
-                // Default handling runs first and its result is kept, because WmNcPaint sets
-                // m.Result to zero. This way the custom border is redrawn after every move or
-                // resize.
+                // WmNcPaint runs the default handling first, so the custom border is redrawn
+                // after every move or resize without handling the message twice.
                 case WM_WINDOWPOSCHANGED:
-                    base.WndProc(ref m);
-                    IntPtr result = m.Result;
                     WmNcPaint(ref m);
-                    m.Result = result;
                     break;
                 case WM_NCPAINT:
                     WmNcPaint(ref m);
@@ -581,7 +577,7 @@ namespace CCWin.SkinControl
         /// </summary>
         private void DrawItemText(Graphics g, ListViewItem item, Rectangle bounds, bool selected)
         {
-            StringFormat format = StringFormat.GenericTypographic;
+            StringFormat format = new StringFormat(StringFormat.GenericTypographic);
             switch (this.View)
             {
                 case View.SmallIcon:
@@ -626,7 +622,7 @@ namespace CCWin.SkinControl
                     {
                         text = subItem.Text;
                     }
-                    int lineHeight = TextRenderer.MeasureText(g, subItem.Text, subItem.Font).Height;
+                    int lineHeight = TextRenderer.MeasureText(g, text, subItem.Font).Height;
                     lineRect.Height = lineHeight;
                     if (lineRect.Bottom > bounds.Bottom)
                     {
@@ -635,7 +631,7 @@ namespace CCWin.SkinControl
                     }
                     using (Brush brush = new SolidBrush(subItem.ForeColor))
                     {
-                        g.DrawString(text, subItem.Font, brush, lineRect, format);
+                        g.DrawString(subItem.Text, subItem.Font, brush, lineRect, format);
                     }
                     lineRect.Y += lineHeight;
                     if (clipped)
@@ -651,6 +647,7 @@ namespace CCWin.SkinControl
                     g.DrawString(item.Text, item.Font, brush, bounds, format);
                 }
             }
+            format.Dispose();
         }
 
         /// <summary>
@@ -782,7 +779,7 @@ namespace CCWin.SkinControl
                 }
 
                 // Text starts 3 pixels right of the icon.
-                Rectangle textRect = new Rectangle(imageRect.Right + 3, bounds.Y, bounds.Width - imageRect.Right - 3, bounds.Height);
+                Rectangle textRect = new Rectangle(imageRect.Right + 3, bounds.Y, bounds.Right - imageRect.Right - 3, bounds.Height);
                 TextRenderer.DrawText(g, item.Text, item.Font, textRect, item.ForeColor, flags);
             }
             else

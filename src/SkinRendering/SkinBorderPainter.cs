@@ -285,6 +285,7 @@ internal static void PaintSkinGradient(object graphics, Rectangle rect, Color ba
             }
             }
         }
+        DisposeObject(solidBrush);
         } finally {
             // The gradient brush is disposed even when drawGlass is false and only the solid brush
             // was used.

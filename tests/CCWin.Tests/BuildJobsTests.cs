@@ -99,7 +99,8 @@ namespace CCWin.Tests
             using (SkinLine line = new SkinLine { LineColor = Color.Blue, Width = 50 })
             {
                 line.LineHeight = 3;
-                Assert.Equal(13, line.Height);
+                line.LineHeight = 3;
+                Assert.Equal(4, line.Height);
                 using (Bitmap bitmap = new Bitmap(line.Width, line.Height))
                 {
                     line.DrawToBitmap(bitmap, new Rectangle(Point.Empty, bitmap.Size));
@@ -123,6 +124,15 @@ namespace CCWin.Tests
                 box.DrawToBitmap(shot, new Rectangle(0, 0, 200, 100));
                 Assert.Equal(Color.Red.ToArgb(), shot.GetPixel(199, 49).ToArgb());
                 Assert.NotEqual(Color.Red.ToArgb(), shot.GetPixel(100, 51).ToArgb());
+
+                using (Bitmap square = new Bitmap(400, 400))
+                {
+                    using (Graphics gs = Graphics.FromImage(square)) gs.Clear(Color.Red);
+                    box.Image = square;
+                    box.DrawToBitmap(shot, new Rectangle(0, 0, 200, 100));
+                    Assert.Equal(Color.Red.ToArgb(), shot.GetPixel(50, 98).ToArgb());
+                    Assert.NotEqual(Color.Red.ToArgb(), shot.GetPixel(150, 50).ToArgb());
+                }
 
                 using (Graphics gs = Graphics.FromImage(small)) gs.Clear(Color.Green);
                 box.Image = small;

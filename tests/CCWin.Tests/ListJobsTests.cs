@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -102,6 +103,15 @@ namespace CCWin.Tests
             return Screenshot.Of((Control)typeof(ListView).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list));
         }
 
+        private static int CountIn(Bitmap shot, int left, int right, Func<Color, bool> match)
+        {
+            int count = 0;
+            for (int y = 0; y < shot.Height; y++)
+                for (int x = left; x < right; x++)
+                    if (match(shot.GetPixel(x, y))) count++;
+            return count;
+        }
+
         private static Point Middle(ListViewItem item)
         {
             Rectangle bounds = item.Bounds;
@@ -149,6 +159,31 @@ namespace CCWin.Tests
                     Rectangle label2 = list.Items[2].GetBounds(ItemBoundsPortion.Label);
                     Color c = rows.GetPixel(label2.X + label2.Width / 2, label2.Y + 2);
                     Assert.True(c.G > 150 && c.R < 120 && c.B < 120, c.ToString());
+                }
+                Assert.Equal(StringAlignment.Near, StringFormat.GenericTypographic.LineAlignment);
+
+                list.Items.Clear();
+                ListViewItem tile = new ListViewItem(new[] { "tile", "" }) { UseItemStyleForSubItems = false };
+                tile.SubItems[1].ForeColor = Color.Red;
+                list.Items.Add(tile);
+                list.View = View.Tile;
+                Application.DoEvents();
+                using (Bitmap rows = ShotPart(list, "item_control"))
+                {
+                    Assert.True(CountIn(rows, 0, rows.Width, c => c.R < 80 && c.G < 80 && c.B < 80) > 0);
+                    Assert.Equal(0, CountIn(rows, 0, rows.Width, c => c.R > 150 && c.G < 100 && c.B < 100));
+                }
+
+                list.Items.Clear();
+                list.SmallImageList = new ImageList();
+                list.SmallImageList.Images.Add(Filled(16, 16, Color.Orange));
+                list.Items.Add(new ListViewItem("WWWW", 0) { ForeColor = Color.Blue });
+                list.View = View.Details;
+                list.Columns[0].DisplayIndex = 1;
+                Application.DoEvents();
+                using (Bitmap rows = ShotPart(list, "item_control"))
+                {
+                    Assert.True(CountIn(rows, 140, 240, c => c.B > 150 && c.R < 100 && c.G < 100) > 0);
                 }
             }
         }
