@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -103,15 +102,6 @@ namespace CCWin.Tests
             return Screenshot.Of((Control)typeof(ListView).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list));
         }
 
-        private static int CountIn(Bitmap shot, int left, int right, Func<Color, bool> match)
-        {
-            int count = 0;
-            for (int y = 0; y < shot.Height; y++)
-                for (int x = left; x < right; x++)
-                    if (match(shot.GetPixel(x, y))) count++;
-            return count;
-        }
-
         private static Point Middle(ListViewItem item)
         {
             Rectangle bounds = item.Bounds;
@@ -170,8 +160,8 @@ namespace CCWin.Tests
                 Application.DoEvents();
                 using (Bitmap rows = ShotPart(list, "item_control"))
                 {
-                    Assert.True(CountIn(rows, 0, rows.Width, c => c.R < 80 && c.G < 80 && c.B < 80) > 0);
-                    Assert.Equal(0, CountIn(rows, 0, rows.Width, c => c.R > 150 && c.G < 100 && c.B < 100));
+                    Assert.True(Screenshot.Count(rows, 0, rows.Width, c => c.R < 80 && c.G < 80 && c.B < 80) > 0);
+                    Assert.Equal(0, Screenshot.Count(rows, 0, rows.Width, c => c.R > 150 && c.G < 100 && c.B < 100));
                 }
 
                 list.Items.Clear();
@@ -183,7 +173,7 @@ namespace CCWin.Tests
                 Application.DoEvents();
                 using (Bitmap rows = ShotPart(list, "item_control"))
                 {
-                    Assert.True(CountIn(rows, 140, 240, c => c.B > 150 && c.R < 100 && c.G < 100) > 0);
+                    Assert.True(Screenshot.Count(rows, 140, 240, c => c.B > 150 && c.R < 100 && c.G < 100) > 0);
                 }
             }
         }

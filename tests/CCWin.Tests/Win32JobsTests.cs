@@ -34,11 +34,7 @@ namespace CCWin.Tests
 
         private static int Count(Bitmap shot, Color color)
         {
-            int count = 0;
-            for (int y = 0; y < shot.Height; y++)
-                for (int x = 0; x < shot.Width; x++)
-                    if (shot.GetPixel(x, y).ToArgb() == color.ToArgb()) count++;
-            return count;
+            return Screenshot.Count(shot, 0, shot.Width, c => c.ToArgb() == color.ToArgb());
         }
 
         [Fact]
