@@ -1,7 +1,6 @@
 using CCWin.SkinClass;
 using CCWin.Win32;
 using CCWin.Win32.Struct;
-using Drawing2;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 
-namespace Drawing2
+namespace CCWin.SkinClass
 {
     /// <summary>
     /// 图像绘制。

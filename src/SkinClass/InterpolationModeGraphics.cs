@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-namespace Drawing2
+namespace CCWin.SkinClass
 {
     /// <summary>
     /// Use in a using block: construction saves and switches the interpolation mode, and Dispose
