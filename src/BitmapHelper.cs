@@ -26,7 +26,7 @@ namespace CCWin
             {
                 BitmapData srcData = (BitmapData)LockBitmapData(bitmap, rect, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
 
-                byte* srcImgRow = (byte*)((IntPtr)GetScan0(srcData));
+                byte* srcImgRow = (byte*)GetScan0(srcData);
                 int stride = GetStride(srcData) - (GetBitmapDataWidth(srcData) * 4);
                 int totalCnt = col * row;
 
@@ -41,7 +41,7 @@ namespace CCWin
                         blue += *srcImgRow++;
                         green += *srcImgRow++;
                         red += *srcImgRow++;
-                        int alpha = *srcImgRow++;       
+                        srcImgRow++;
                     }
 
                     srcImgRow += stride;

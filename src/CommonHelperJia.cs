@@ -36,8 +36,7 @@ namespace CCWin
         {
            // Any failure is swallowed, so the list may keep the handles not yet removed.
            try {
-           int temp=listHbitmap.Count;
-            while (temp>0)
+            while (listHbitmap.Count > 0)
             {
                 
                 // Handles are released in the order they were added; an empty list skips the loop.
@@ -45,10 +44,7 @@ namespace CCWin
 
                 CCWin.Win32.NativeMethods.DeleteObject(_ptr);
 
-                _ptr = IntPtr.Zero;
                 listHbitmap.RemoveAt(0);
-
-                temp = listHbitmap.Count;
 
             }
            } catch { }

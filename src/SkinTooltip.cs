@@ -416,7 +416,7 @@ namespace CCWin
                 Rectangle rectTitle = new Rectangle(titleLeft, rect.Y + 2, rect.Width - titleLeft, rectArmHeight);
                 using (SolidBrush brush = new SolidBrush(Color.FromArgb(gAlpha, this.TitleFore)))
                 {
-                    graphics.DrawString(base.ToolTipTitle, this.TitleFont, brush, (RectangleF)rectTitle, stringFormat);
+                    graphics.DrawString(base.ToolTipTitle, this.TitleFont, brush, rectTitle, stringFormat);
                 }
             }
             if (!string.IsNullOrEmpty(e.ToolTipText))
@@ -430,7 +430,7 @@ namespace CCWin
                 stringFormat = StringFormat.GenericTypographic;
                 using (SolidBrush brush = new SolidBrush(Color.FromArgb(gAlpha, this.TipFore)))
                 {
-                    graphics.DrawString(e.ToolTipText, e.Font, brush, (RectangleF)rectText, stringFormat);
+                    graphics.DrawString(e.ToolTipText, e.Font, brush, rectText, stringFormat);
                 }
             }
             stringFormat.Dispose();

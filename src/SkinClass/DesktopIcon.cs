@@ -59,8 +59,7 @@ namespace CCWin.SkinClass
     [MethodImpl(MethodImplOptions.NoInlining)]
     public string GetSysVer()
     {
-      string a = Environment.OSVersion.Version.ToString();
-      return a;
+      return Environment.OSVersion.Version.ToString();
     }
 
     /// <summary>
@@ -100,8 +99,7 @@ namespace CCWin.SkinClass
           string text = Encoding.Unicode.GetString(array2, 0, (int)num);
           // A one-element char array holds '\0', so TrimEnd strips the padding nulls.
           char[] trimChars = new char[1];
-          string text2 = text.TrimEnd(trimChars);
-          array[i] = text2;
+          array[i] = text.TrimEnd(trimChars);
         }
       }
       catch (Exception ex)

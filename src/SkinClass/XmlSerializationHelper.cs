@@ -43,7 +43,7 @@ namespace CCWin.SkinClass
         {
           if (writer != null)
           {
-            ((IDisposable)writer).Dispose();
+            writer.Dispose();
           }
         }
       }

@@ -187,7 +187,7 @@ namespace CCWin.SkinControl
 
         private void PassKey_FormClosing(object sender, FormClosingEventArgs e)
         {
-            CCWin.Win32.NativeMethods.AnimateWindow((System.IntPtr)this.Handle, 0, 589824);
+            CCWin.Win32.NativeMethods.AnimateWindow(this.Handle, 0, 589824);
         }
 
         private void PassKey_Load(object sender, EventArgs e)
@@ -195,7 +195,7 @@ namespace CCWin.SkinControl
             // The position is set before the animation so the window appears at the caller's
             // point.
             this.Location = new System.Drawing.Point(this.posX, this.posY);
-            CCWin.Win32.NativeMethods.AnimateWindow((System.IntPtr)this.Handle, 0, 786432);
+            CCWin.Win32.NativeMethods.AnimateWindow(this.Handle, 0, 786432);
         }
 
 

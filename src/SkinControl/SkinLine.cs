@@ -65,7 +65,7 @@ namespace CCWin.SkinControl
         protected override void OnPaint(PaintEventArgs e)
         {
             bs = new SolidBrush(_lineColor);
-            lp = new Pen(bs, (float)LineHeight);
+            lp = new Pen(bs, LineHeight);
             // The line is centred on y = 1 and inset one pixel from each side, so a 166-wide
             // control draws from x 1 to 165.
             e.Graphics.DrawLine(lp, new Point(1, 1), new Point(Width - 1, 1));

@@ -569,8 +569,8 @@ namespace CCWin.SkinControl
             for (int i = 0; i < this.Items.Count; i++)
             {
                 ItemRect = this.GetItemRectangle(i);
-                // Every entry must be a SkinListBoxItem; the cast throws for anything else.
-                item = (SkinListBoxItem)this.Items[i];
+                // Every entry must be a SkinListBoxItem; the Items indexer throws for anything else.
+                item = this.Items[i];
                 // Hover wins only for a row that is not selected, and only while the pointer is
                 // inside the control. Otherwise the selection colour applies, then the alternating
                 // row colours.
@@ -729,9 +729,9 @@ namespace CCWin.SkinControl
                 Rectangle itemRectangle = GetItemRectangle(i);
                 if (itemRectangle.Contains(e.X, e.Y))
                 {
-                    if ((SkinListBoxItem)Items[i] != MouseItem)
+                    if (Items[i] != MouseItem)
                     {
-                        MouseItem = (SkinListBoxItem)Items[i];
+                        MouseItem = Items[i];
                         Invalidate();
                     }
                 }
@@ -779,7 +779,6 @@ namespace CCWin.SkinControl
                 try
                 {
                     Color backColor = BackColor;
-                    Color empty = _borderColor;
                     Rectangle rectangle = new Rectangle(0, 0, this.Width, this.Height);
                     Graphics graphic = Graphics.FromHdc(windowDC);
                     try
@@ -802,7 +801,7 @@ namespace CCWin.SkinControl
                                 region.Dispose();
                             }
                         }
-                        ControlPaint.DrawBorder(graphic, rectangle, empty, ButtonBorderStyle.Solid);
+                        ControlPaint.DrawBorder(graphic, rectangle, _borderColor, ButtonBorderStyle.Solid);
                     }
                     finally
                     {
@@ -901,7 +900,7 @@ namespace CCWin.SkinControl
                                 }
                             }
                         }
-                        RectangleF rga = (RectangleF)rect;
+                        RectangleF rga = rect;
                         if (mode == LinearGradientMode.Vertical)
                         {
                             // The ellipse starts at basePosition and is twice the remaining
@@ -972,7 +971,7 @@ namespace CCWin.SkinControl
                                 g.FillRectangle(solidBrush, rectTop);
                             }
                         }
-                        RectangleF rga = (RectangleF)rect;
+                        RectangleF rga = rect;
                         if (mode == LinearGradientMode.Vertical)
                         {
                             rga.Y = rect.Y + rect.Height * basePosition;

@@ -59,7 +59,7 @@ namespace CCWin.SkinControl
         /// Field initializers run before the constructor body, so this image is ready when
         /// BackgroundImage is assigned.
         /// </summary>
-        private Bitmap backImage = (Bitmap)Properties.Resources.Calendar_bg;
+        private Bitmap backImage = Properties.Resources.Calendar_bg;
         /// <summary>
         /// Order must follow the DayOfWeek values, Sunday = 0 to Saturday = 6, because the lookups
         /// index this array with (int)DayOfWeek.
@@ -190,7 +190,7 @@ namespace CCWin.SkinControl
             for (int a = 0; a < p_Control.Controls.Count; a++)
             {
                 Control tmpCnt =
-                    (Control)FindControl(p_Control.Controls[a], p_ControlName);
+                    FindControl(p_Control.Controls[a], p_ControlName);
                 if (tmpCnt != null) return tmpCnt;
             }
             return null;
