@@ -33,28 +33,28 @@ namespace CCWin.SkinClass
     private int itemMask;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private int GetItemCount(IntPtr a)
+    private int GetItemCount(IntPtr listView)
     {
-      return DesktopIcon.SendMessage(a, 4100u, 0, 0);
+      return DesktopIcon.SendMessage(listView, 4100u, 0, 0);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private bool GetItemPosition(IntPtr a, int b, IntPtr c)
+    private bool GetItemPosition(IntPtr listView, int index, IntPtr position)
     {
-      // A nonzero reply counts as success. The position is written at address c inside the other
-      // process.
-      return !(DesktopIcon.SendMessage(a, 4112u, b, c.ToInt32()) == 0);
+      // A nonzero reply counts as success. The point is written at the address in position,
+      // inside the other process.
+      return !(DesktopIcon.SendMessage(listView, 4112u, index, position.ToInt32()) == 0);
     }
 
     [DllImport("user32.DLL", EntryPoint = "SendMessage")]
-    private static extern int SendMessage(IntPtr p0, uint p1, int p2, int p3);
+    private static extern int SendMessage(IntPtr hWnd, uint msg, int wParam, int lParam);
 
     [DllImport("user32.DLL", EntryPoint = "FindWindow")]
-    private static extern IntPtr FindWindow(string p0, string p1);
+    private static extern IntPtr FindWindow(string className, string windowName);
     [DllImport("user32.DLL", EntryPoint = "FindWindowEx")]
-    private static extern IntPtr FindWindowEx(IntPtr p0, IntPtr p1, string p2, string p3);
+    private static extern IntPtr FindWindowEx(IntPtr parent, IntPtr childAfter, string className, string windowName);
     [DllImport("user32.DLL", EntryPoint = "GetWindowThreadProcessId")]
-    private static extern uint GetWindowThreadProcessId(IntPtr p0, out uint p1);
+    private static extern uint GetWindowThreadProcessId(IntPtr hWnd, out uint processId);
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public string GetSysVer()
@@ -68,38 +68,38 @@ namespace CCWin.SkinClass
     [MethodImpl(MethodImplOptions.NoInlining)]
     public string[] GetIcoName()
     {
-      IntPtr a = DesktopIcon.FindWindow("Progman", null);
-      a = DesktopIcon.FindWindowEx(a, IntPtr.Zero, "SHELLDLL_DefView", null);
-      a = DesktopIcon.FindWindowEx(a, IntPtr.Zero, "SysListView32", null);
-      int b = GetItemCount(a);
+      IntPtr listView = DesktopIcon.FindWindow("Progman", null);
+      listView = DesktopIcon.FindWindowEx(listView, IntPtr.Zero, "SHELLDLL_DefView", null);
+      listView = DesktopIcon.FindWindowEx(listView, IntPtr.Zero, "SysListView32", null);
+      int count = GetItemCount(listView);
       uint processId;
-      DesktopIcon.GetWindowThreadProcessId(a, out processId);
-      IntPtr intPtr = DesktopIcon.OpenProcess(56u, false, processId);
+      DesktopIcon.GetWindowThreadProcessId(listView, out processId);
+      IntPtr process = DesktopIcon.OpenProcess(56u, false, processId);
       // One block in the other process holds the request struct at its start and the text buffer
       // right after it. On 32-bit that is 28 + 256 = 284 bytes, well within 4096.
-      IntPtr intPtr2 = DesktopIcon.VirtualAllocEx(intPtr, IntPtr.Zero, 4096u, 12288u, 4u);
-      string[] array = new string[b];
+      IntPtr remoteBuffer = DesktopIcon.VirtualAllocEx(process, IntPtr.Zero, 4096u, 12288u, 4u);
+      string[] names = new string[count];
       try
       {
-        for (int i = 0; i < b; i++)
+        for (int i = 0; i < count; i++)
         {
-          byte[] array2 = new byte[256];
-          DesktopIcon.ListViewItemBuffer[] array3 = new DesktopIcon.ListViewItemBuffer[1];
-          array3[0].Mask = this.itemMask;
-          array3[0].ItemIndex = i;
-          array3[0].SubItemIndex = 0;
-          array3[0].TextMaxLength = array2.Length;
-          array3[0].TextBuffer = (IntPtr)(intPtr2.ToInt32() + Marshal.SizeOf(typeof(DesktopIcon.ListViewItemBuffer)));
-          uint num = 0u;
-          WriteProcessMemory(intPtr, intPtr2, Marshal.UnsafeAddrOfPinnedArrayElement(array3, 0), Marshal.SizeOf(typeof(DesktopIcon.ListViewItemBuffer)), ref num);
-          SendMessage(a, 4171u, i, intPtr2.ToInt32());
-          ReadProcessMemory(intPtr, (IntPtr)(intPtr2.ToInt32() + Marshal.SizeOf(typeof(DesktopIcon.ListViewItemBuffer))), Marshal.UnsafeAddrOfPinnedArrayElement(array2, 0), array2.Length, ref num);
-          // num is the byte count actually read. The bytes are decoded as UTF-16, so 256 bytes
-          // give at most 128 characters.
-          string text = Encoding.Unicode.GetString(array2, 0, (int)num);
+          byte[] textBytes = new byte[256];
+          DesktopIcon.ListViewItemBuffer[] request = new DesktopIcon.ListViewItemBuffer[1];
+          request[0].Mask = this.itemMask;
+          request[0].ItemIndex = i;
+          request[0].SubItemIndex = 0;
+          request[0].TextMaxLength = textBytes.Length;
+          request[0].TextBuffer = (IntPtr)(remoteBuffer.ToInt32() + Marshal.SizeOf(typeof(DesktopIcon.ListViewItemBuffer)));
+          uint bytesRead = 0u;
+          WriteProcessMemory(process, remoteBuffer, Marshal.UnsafeAddrOfPinnedArrayElement(request, 0), Marshal.SizeOf(typeof(DesktopIcon.ListViewItemBuffer)), ref bytesRead);
+          SendMessage(listView, 4171u, i, remoteBuffer.ToInt32());
+          ReadProcessMemory(process, (IntPtr)(remoteBuffer.ToInt32() + Marshal.SizeOf(typeof(DesktopIcon.ListViewItemBuffer))), Marshal.UnsafeAddrOfPinnedArrayElement(textBytes, 0), textBytes.Length, ref bytesRead);
+          // bytesRead is the byte count actually read. The bytes are decoded as UTF-16, so 256
+          // bytes give at most 128 characters.
+          string text = Encoding.Unicode.GetString(textBytes, 0, (int)bytesRead);
           // A one-element char array holds '\0', so TrimEnd strips the padding nulls.
           char[] trimChars = new char[1];
-          array[i] = text.TrimEnd(trimChars);
+          names[i] = text.TrimEnd(trimChars);
         }
       }
       catch (Exception ex)
@@ -110,24 +110,24 @@ namespace CCWin.SkinClass
       {
         // Runs even when a call throws, so the remote block is released and the process handle
         // closed.
-        VirtualFreeEx(intPtr, intPtr2, 0u, 32768u);
-        CloseHandle(intPtr);
+        VirtualFreeEx(process, remoteBuffer, 0u, 32768u);
+        CloseHandle(process);
       }
-      return array;
+      return names;
     }
 
     [DllImport("kernel32.dll", EntryPoint = "OpenProcess")]
-    private static extern IntPtr OpenProcess(uint p0, bool p1, uint p2);
+    private static extern IntPtr OpenProcess(uint access, bool inheritHandle, uint processId);
     [DllImport("kernel32.dll", EntryPoint = "VirtualAllocEx")]
-    private static extern IntPtr VirtualAllocEx(IntPtr p0, IntPtr p1, uint p2, uint p3, uint p4);
+    private static extern IntPtr VirtualAllocEx(IntPtr process, IntPtr address, uint size, uint allocationType, uint protect);
     [DllImport("kernel32.dll", EntryPoint = "VirtualFreeEx")]
-    private static extern bool VirtualFreeEx(IntPtr p0, IntPtr p1, uint p2, uint p3);
+    private static extern bool VirtualFreeEx(IntPtr process, IntPtr address, uint size, uint freeType);
     [DllImport("kernel32.dll", EntryPoint = "CloseHandle")]
-    private static extern bool CloseHandle(IntPtr p0);
+    private static extern bool CloseHandle(IntPtr handle);
     [DllImport("kernel32.dll", EntryPoint = "WriteProcessMemory")]
-    private static extern bool WriteProcessMemory(IntPtr p0, IntPtr p1, IntPtr p2, int p3, ref uint p4);
+    private static extern bool WriteProcessMemory(IntPtr process, IntPtr address, IntPtr buffer, int size, ref uint bytesWritten);
     [DllImport("kernel32.dll", EntryPoint = "ReadProcessMemory")]
-    private static extern bool ReadProcessMemory(IntPtr p0, IntPtr p1, IntPtr p2, int p3, ref uint p4);
+    private static extern bool ReadProcessMemory(IntPtr process, IntPtr address, IntPtr buffer, int size, ref uint bytesRead);
 
     /// <summary>
     /// If no label matches, this returns Point(0,0). With duplicate labels the last match wins,
@@ -136,31 +136,31 @@ namespace CCWin.SkinClass
     [MethodImpl(MethodImplOptions.NoInlining)]
     public Point GetIcoPoint(string icoName)
     {
-      IntPtr a = DesktopIcon.FindWindow("Progman", null);
-      a = DesktopIcon.FindWindowEx(a, IntPtr.Zero, "SHELLDLL_DefView", null);
-      a = DesktopIcon.FindWindowEx(a, IntPtr.Zero, "SysListView32", null);
-      int num = GetItemCount(a);
+      IntPtr listView = DesktopIcon.FindWindow("Progman", null);
+      listView = DesktopIcon.FindWindowEx(listView, IntPtr.Zero, "SHELLDLL_DefView", null);
+      listView = DesktopIcon.FindWindowEx(listView, IntPtr.Zero, "SysListView32", null);
+      int count = GetItemCount(listView);
       uint processId;
-      DesktopIcon.GetWindowThreadProcessId(a, out processId);
-      IntPtr intPtr = DesktopIcon.OpenProcess(56u, false, processId);
-      IntPtr intPtr2 = DesktopIcon.VirtualAllocEx(intPtr, IntPtr.Zero, 4096u, 12288u, 4u);
+      DesktopIcon.GetWindowThreadProcessId(listView, out processId);
+      IntPtr process = DesktopIcon.OpenProcess(56u, false, processId);
+      IntPtr remoteBuffer = DesktopIcon.VirtualAllocEx(process, IntPtr.Zero, 4096u, 12288u, 4u);
       Point[] location = new Point[1];
       try
       {
-        for (int i = 0; i < num; i++)
+        for (int i = 0; i < count; i++)
         {
-          byte[] array = new byte[256];
-          DesktopIcon.ListViewItemBuffer[] array2 = new DesktopIcon.ListViewItemBuffer[1];
-          array2[0].Mask = this.itemMask;
-          array2[0].ItemIndex = i;
-          array2[0].SubItemIndex = 0;
-          array2[0].TextMaxLength = array.Length;
-          array2[0].TextBuffer = (IntPtr)(intPtr2.ToInt32() + Marshal.SizeOf(typeof(DesktopIcon.ListViewItemBuffer)));
-          uint num2 = 0u;
-          WriteProcessMemory(intPtr, intPtr2, Marshal.UnsafeAddrOfPinnedArrayElement(array2, 0), Marshal.SizeOf(typeof(DesktopIcon.ListViewItemBuffer)), ref num2);
-          SendMessage(a, 4171u, i, intPtr2.ToInt32());
-          ReadProcessMemory(intPtr, (IntPtr)(intPtr2.ToInt32() + Marshal.SizeOf(typeof(DesktopIcon.ListViewItemBuffer))), Marshal.UnsafeAddrOfPinnedArrayElement(array, 0), array.Length, ref num2);
-          string text = Encoding.Unicode.GetString(array, 0, (int)num2);
+          byte[] textBytes = new byte[256];
+          DesktopIcon.ListViewItemBuffer[] request = new DesktopIcon.ListViewItemBuffer[1];
+          request[0].Mask = this.itemMask;
+          request[0].ItemIndex = i;
+          request[0].SubItemIndex = 0;
+          request[0].TextMaxLength = textBytes.Length;
+          request[0].TextBuffer = (IntPtr)(remoteBuffer.ToInt32() + Marshal.SizeOf(typeof(DesktopIcon.ListViewItemBuffer)));
+          uint bytesRead = 0u;
+          WriteProcessMemory(process, remoteBuffer, Marshal.UnsafeAddrOfPinnedArrayElement(request, 0), Marshal.SizeOf(typeof(DesktopIcon.ListViewItemBuffer)), ref bytesRead);
+          SendMessage(listView, 4171u, i, remoteBuffer.ToInt32());
+          ReadProcessMemory(process, (IntPtr)(remoteBuffer.ToInt32() + Marshal.SizeOf(typeof(DesktopIcon.ListViewItemBuffer))), Marshal.UnsafeAddrOfPinnedArrayElement(textBytes, 0), textBytes.Length, ref bytesRead);
+          string text = Encoding.Unicode.GetString(textBytes, 0, (int)bytesRead);
           char[] trimChars = new char[1];
           if (!(text.TrimEnd(trimChars) == icoName))
           {
@@ -168,8 +168,8 @@ namespace CCWin.SkinClass
           }
           // The position overwrites the request struct at the start of the remote block. The
           // struct is rebuilt on every pass, so this is harmless.
-          GetItemPosition(a, i, intPtr2);
-          ReadProcessMemory(intPtr, intPtr2, Marshal.UnsafeAddrOfPinnedArrayElement(location, 0), Marshal.SizeOf(typeof(Point)), ref num2);
+          GetItemPosition(listView, i, remoteBuffer);
+          ReadProcessMemory(process, remoteBuffer, Marshal.UnsafeAddrOfPinnedArrayElement(location, 0), Marshal.SizeOf(typeof(Point)), ref bytesRead);
         }
       }
       catch (Exception ex)
@@ -178,8 +178,8 @@ namespace CCWin.SkinClass
       }
       finally
       {
-        VirtualFreeEx(intPtr, intPtr2, 0u, 32768u);
-        CloseHandle(intPtr);
+        VirtualFreeEx(process, remoteBuffer, 0u, 32768u);
+        CloseHandle(process);
       }
       return location[0];
     }
