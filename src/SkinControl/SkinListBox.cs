@@ -486,17 +486,17 @@ namespace CCWin.SkinControl
         /// </summary>
         private RECT GetBorderRectangle()
         {
-            CreateParams @params = this.CreateParams;
-            RECT rC = new RECT();
-            NativeMethods.AdjustWindowRectEx(ref rC, @params.Style, false, @params.ExStyle);
-            int num = -rC.Left;
-            int num1 = -rC.Top;
-            NativeMethods.GetClientRect(this.Handle, ref rC);
-            rC.Left = rC.Left + num;
-            rC.Right = rC.Right + num;
-            rC.Top = rC.Top + num1;
-            rC.Bottom = rC.Bottom + num1;
-            return rC;
+            CreateParams createParams = this.CreateParams;
+            RECT rect = new RECT();
+            NativeMethods.AdjustWindowRectEx(ref rect, createParams.Style, false, createParams.ExStyle);
+            int offsetLeft = -rect.Left;
+            int offsetTop = -rect.Top;
+            NativeMethods.GetClientRect(this.Handle, ref rect);
+            rect.Left = rect.Left + offsetLeft;
+            rect.Right = rect.Right + offsetLeft;
+            rect.Top = rect.Top + offsetTop;
+            rect.Bottom = rect.Bottom + offsetTop;
+            return rect;
         }
 
         /// <summary>
@@ -505,19 +505,19 @@ namespace CCWin.SkinControl
         /// </summary>
         private Rectangle GetScrollBarRectangle()
         {
-            RECT rECT = this.GetBorderRectangle();
-            CreateParams createParam = this.CreateParams;
+            RECT borderRect = this.GetBorderRectangle();
+            CreateParams createParams = this.CreateParams;
             // Each style bit that is set grows the rectangle by the system scroll bar size on that
             // side. The first bit adds the horizontal bar height and the second adds the vertical
             // bar width.
-            bool num = (createParam.Style & 1048576) != 0;
-            bool num1 = (createParam.Style & 2097152) != 0;
-            Rectangle rectangle = Rectangle.FromLTRB(rECT.Left, rECT.Top, rECT.Right, rECT.Bottom);
-            if (num)
+            bool hasHScroll = (createParams.Style & 1048576) != 0;
+            bool hasVScroll = (createParams.Style & 2097152) != 0;
+            Rectangle rectangle = Rectangle.FromLTRB(borderRect.Left, borderRect.Top, borderRect.Right, borderRect.Bottom);
+            if (hasHScroll)
             {
                 rectangle.Height += SystemInformation.HorizontalScrollBarHeight;
             }
-            if (num1)
+            if (hasVScroll)
             {
                 rectangle.Width += SystemInformation.VerticalScrollBarWidth;
             }
@@ -545,11 +545,11 @@ namespace CCWin.SkinControl
             Rectangle ItemRect;
             SkinListBoxItem item;
             Color color;
-            SolidBrush text;
-            Image Checked;
-            Rectangle CheckRect;
+            SolidBrush brush;
+            Image image;
+            Rectangle imageRect;
             Rectangle TextRect;
-            string Text;
+            string text;
             TextFormatFlags flags;
             g.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
             if (Back != null)
@@ -594,35 +594,35 @@ namespace CCWin.SkinControl
                     {
                         color = _rowbackcolor2;//行背景色二   
                     }
-                    using (text = new SolidBrush(color))
+                    using (brush = new SolidBrush(color))
                     {
-                        g.FillRectangle(text, ItemRect);//填充背景  
+                        g.FillRectangle(brush, ItemRect);//填充背景  
                     }
                 }
-                Checked = item.Image;
+                image = item.Image;
                 // The icon square is inset 2 pixels, and its side is the row height minus 4. A
                 // 20-pixel row gives a 16x16 square at (X+2, Y+2).
-                CheckRect = new Rectangle(ItemRect.X + 2, ItemRect.Y + 2, ItemRect.Height - 4, ItemRect.Height - 4);
+                imageRect = new Rectangle(ItemRect.X + 2, ItemRect.Y + 2, ItemRect.Height - 4, ItemRect.Height - 4);
                 // Text starts after the icon when the icon is on the left. Whenever icons are
                 // shown, the text width loses the icon width plus 2. A 200x20 row gives text at X
                 // 16 with width 182.
-                TextRect = new Rectangle(this.ImageVisble ? this.ImagePoint ? CheckRect.Width : 0 : 0, ItemRect.Y, ItemRect.Width - (this.ImageVisble ? CheckRect.Width : 0) - 2, ItemRect.Height);
-                Text = item.ToString();
+                TextRect = new Rectangle(this.ImageVisble ? this.ImagePoint ? imageRect.Width : 0 : 0, ItemRect.Y, ItemRect.Width - (this.ImageVisble ? imageRect.Width : 0) - 2, ItemRect.Height);
+                text = item.ToString();
                 flags = TextFormatFlags.VerticalCenter;
                 if (this.RightToLeft == RightToLeft.Yes)
                 {
                     // Mirrors across the row. With a row at X 0 and width 200 and a square ending
                     // at 18, the square moves to X 182.
-                    CheckRect.X = ItemRect.Right - CheckRect.Right;
+                    imageRect.X = ItemRect.Right - imageRect.Right;
                     TextRect.X = ItemRect.Right - TextRect.Right;
                     flags = flags | TextFormatFlags.RightToLeft;
                     flags = flags | TextFormatFlags.Right;
                 }
-                if (Checked != null && this.ImageVisble)
+                if (image != null && this.ImageVisble)
                 {
                     if (!this.ImagePoint)
                     {
-                        CheckRect.X = ItemRect.Right - CheckRect.Right;
+                        imageRect.X = ItemRect.Right - imageRect.Right;
                     }
                     // Set on the shared Graphics, so it stays in effect for later drawing in this
                     // paint.
@@ -631,16 +631,16 @@ namespace CCWin.SkinControl
                     {
                         // Drawn at its own size, centred on the square. An image larger than the
                         // square reaches past it.
-                        g.DrawImage(Checked, CheckRect.X + (CheckRect.Width - Checked.Width) / 2, CheckRect.Y + (CheckRect.Height - Checked.Height) / 2);
+                        g.DrawImage(image, imageRect.X + (imageRect.Width - image.Width) / 2, imageRect.Y + (imageRect.Height - image.Height) / 2);
                     }
                     else
                     {
                         // Stretched to fill the square.
-                        g.DrawImage(Checked, CheckRect, 0, 0, Checked.Width, Checked.Height, GraphicsUnit.Pixel);
+                        g.DrawImage(image, imageRect, 0, 0, image.Width, image.Height, GraphicsUnit.Pixel);
                     }
                 }
                 // Text is always drawn in ForeColor, whatever the row state.
-                TextRenderer.DrawText(g, Text, this.Font, TextRect, this.ForeColor, flags);
+                TextRenderer.DrawText(g, text, this.Font, TextRect, this.ForeColor, flags);
             }
             // Picks up size changes here. GDISetRgn returns early when nothing has changed.
             GDISetRgn();

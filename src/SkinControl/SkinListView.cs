@@ -312,7 +312,7 @@ namespace CCWin.SkinControl
 
         private System.ComponentModel.IContainer components;
 
-        ScrollBarHelper treeViewImpl;
+        ScrollBarHelper scrollBarHelper;
 
         HeaderWindow headerReSubClasser;
 
@@ -337,7 +337,7 @@ namespace CCWin.SkinControl
         //添加跟踪滚动条
         void InitScrollBarSkin()
         {
-            treeViewImpl = new ScrollBarHelper(
+            scrollBarHelper = new ScrollBarHelper(
                 Handle
                 , ScrollBarDrawImage.ScrollHorzShaft
                 , ScrollBarDrawImage.ScrollHorzArrow
@@ -361,9 +361,9 @@ namespace CCWin.SkinControl
             {
                 if (DesignMode == false)
                 {
-                    if (treeViewImpl != null)
+                    if (scrollBarHelper != null)
                     {
-                        treeViewImpl.Dispose();
+                        scrollBarHelper.Dispose();
                     }
                 }
                 if (headerReSubClasser != null)
@@ -892,14 +892,14 @@ namespace CCWin.SkinControl
         /// <summary>
         /// Draws the glossy fill used for headers and selections. ratio is the fraction of the
         /// height (or width) where the colour changes. ColorBlend positions must rise from 0 to 1,
-        /// so ratio must lie between 0 and 0.95. With diracte a two-line outline is added:
+        /// so ratio must lie between 0 and 0.95. With drawBorder a two-line outline is added:
         /// startColor outside, endColor one pixel inside.
         /// </summary>
         internal void DrawGradient(Graphics graphics, Rectangle bounds,
-            Color baseColor, Color startColor, Color endColor, float ratio, bool diracte,
+            Color baseColor, Color startColor, Color endColor, float ratio, bool drawBorder,
             LinearGradientMode linearGradientMode)
         {
-            if (diracte)
+            if (drawBorder)
             {
                 // DrawRectangle covers Width+1 by Height+1 pixels, so shrinking by one keeps the
                 // outline inside the given bounds. A rectangle left with no width or height draws
@@ -946,7 +946,7 @@ namespace CCWin.SkinControl
                 }
             }
 
-            if (diracte)
+            if (drawBorder)
             {
                 using (Pen penLine = new Pen(startColor))
                 {
