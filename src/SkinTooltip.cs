@@ -343,8 +343,8 @@ namespace CCWin
             // to 127.
             int gAlpha = (int)(this._Opacity * 255);
             int imgLeft = 5;
-            int rectArmHeight = 20;
-            int armh = 5;
+            int titleHeight = 20;
+            int textMargin = 5;
             int textTop = 3;
             if (this.Handle != IntPtr.Zero && this._Opacity < 1.0)
             {
@@ -368,11 +368,11 @@ namespace CCWin
             {
                 // An icon reserves the title band, so body text starts 20 px down with a 5 px side
                 // margin.
-                armh = imgLeft;
-                textTop = rectArmHeight;
+                textMargin = imgLeft;
+                textTop = titleHeight;
                 // Centres the icon in the 20 px title band; at 16x16 it sits at X+5, Y+4, and at
                 // 32x32 at X-3, Y-4, because the offsets go negative.
-                imgRect = new Rectangle(rect.X + imgLeft - (this.ImageSize.Width - 16) / 2, rect.Y + (rectArmHeight - this._ImageSize.Height) / 2 + 2, this._ImageSize.Width, this._ImageSize.Height);
+                imgRect = new Rectangle(rect.X + imgLeft - (this.ImageSize.Width - 16) / 2, rect.Y + (titleHeight - this._ImageSize.Height) / 2 + 2, this._ImageSize.Width, this._ImageSize.Height);
                 Image image = this._Image;
                 bool imgOut = false;
                 if (image == null)
@@ -409,11 +409,11 @@ namespace CCWin
             stringFormat.LineAlignment = StringAlignment.Center;
             if (!string.IsNullOrEmpty(base.ToolTipTitle))
             {
-                armh = imgLeft;
-                textTop = rectArmHeight;
+                textMargin = imgLeft;
+                textTop = titleHeight;
                 // The title starts 3 px right of the icon, or 5 px in when there is no icon.
                 int titleLeft = imgRect.IsEmpty ? imgLeft : imgRect.Right + 3;
-                Rectangle rectTitle = new Rectangle(titleLeft, rect.Y + 2, rect.Width - titleLeft, rectArmHeight);
+                Rectangle rectTitle = new Rectangle(titleLeft, rect.Y + 2, rect.Width - titleLeft, titleHeight);
                 using (SolidBrush brush = new SolidBrush(Color.FromArgb(gAlpha, this.TitleFore)))
                 {
                     graphics.DrawString(base.ToolTipTitle, this.TitleFont, brush, rectTitle, stringFormat);
@@ -421,9 +421,9 @@ namespace CCWin
             }
             if (!string.IsNullOrEmpty(e.ToolTipText))
             {
-                int textLeft = imgRect.IsEmpty ? rect.X + armh : imgRect.Right + 3;
+                int textLeft = imgRect.IsEmpty ? rect.X + textMargin : imgRect.Right + 3;
                 // The text is narrowed by the margin on both sides; a 200 px tooltip gives 190 px.
-                Rectangle rectText = new Rectangle(textLeft, rect.Y + textTop, rect.Width - armh * 2, rect.Height - textTop);
+                Rectangle rectText = new Rectangle(textLeft, rect.Y + textTop, rect.Width - textMargin * 2, rect.Height - textTop);
                 // The body text uses GenericTypographic, while the title keeps the vertically
                 // centred format.
                 stringFormat.Dispose();
