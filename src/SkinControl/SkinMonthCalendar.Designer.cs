@@ -4,7 +4,7 @@ namespace CCWin.SkinControl
     partial class SkinMonthCalendar
     {
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Label lb_school_sign; //日期文本
+        private System.Windows.Forms.Label lb_date; //日期文本
         private SkinButton btn_reset;//关闭按钮
         private System.Windows.Forms.Label lb_year;  //年月文本
         private System.Windows.Forms.Label lb_YearMenuLeft;  //年左
@@ -14,7 +14,7 @@ namespace CCWin.SkinControl
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SkinMonthCalendar));
-            this.lb_school_sign = new System.Windows.Forms.Label();
+            this.lb_date = new System.Windows.Forms.Label();
             this.lb_year = new System.Windows.Forms.Label();
             this.lb_YearMenuLeft = new System.Windows.Forms.Label();
             this.lb_MonthMenuLeft = new System.Windows.Forms.Label();
@@ -23,15 +23,15 @@ namespace CCWin.SkinControl
             this.btn_reset = new CCWin.SkinControl.SkinButton();
             this.SuspendLayout();
             // 
-            // lb_school_sign
+            // lb_date
             // 
-            this.lb_school_sign.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.lb_school_sign.Location = new System.Drawing.Point(0, 157);
-            this.lb_school_sign.Name = "lb_date";
-            this.lb_school_sign.Size = new System.Drawing.Size(180, 18);
-            this.lb_school_sign.TabIndex = 0;
-            this.lb_school_sign.Text = "label1";
-            this.lb_school_sign.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lb_date.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lb_date.Location = new System.Drawing.Point(0, 157);
+            this.lb_date.Name = "lb_date";
+            this.lb_date.Size = new System.Drawing.Size(180, 18);
+            this.lb_date.TabIndex = 0;
+            this.lb_date.Text = "label1";
+            this.lb_date.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // lb_year
             // 
@@ -114,7 +114,7 @@ namespace CCWin.SkinControl
             this.Controls.Add(this.lb_YearMenuLeft);
             this.Controls.Add(this.lb_year);
             this.Controls.Add(this.btn_reset);
-            this.Controls.Add(this.lb_school_sign);
+            this.Controls.Add(this.lb_date);
             this.Name = "SkinMonthCalendar";
             this.Size = new System.Drawing.Size(180, 180);
             this.ResumeLayout(false);

@@ -48,7 +48,7 @@ namespace CCWin.SkinControl
             this.dc = DateTime.Today;
             CreateLabels();
             ChangeCalendar(dc.Year, dc.Month);
-            this.lb_school_sign.Text = Texts[(int)DateTime.Today.DayOfWeek] + " , " + DateTime.Today.Year + "/" + DateTime.Today.Month + "/" + DateTime.Today.Day;
+            this.lb_date.Text = Texts[(int)DateTime.Today.DayOfWeek] + " , " + DateTime.Today.Year + "/" + DateTime.Today.Month + "/" + DateTime.Today.Day;
         }
 
         #endregion
@@ -168,8 +168,8 @@ namespace CCWin.SkinControl
         private Control FindControl(string ControlName)
         {
             // This matches the Name property, not the field name: lb_year is named "CutDataTime"
-            // and lb_school_sign is named "lb_date". Only direct children are searched, and a
-            // missing name gives null.
+            // and btn_reset "CloseBtn". Only direct children are searched, and a missing name
+            // gives null.
             return this.Controls[ControlName];
         }
 
@@ -222,11 +222,11 @@ namespace CCWin.SkinControl
             if (lab.Tag != null)
             {
                 DateTime chooseData = Convert.ToDateTime(lab.Tag);
-                lb_school_sign.Text = Texts[(int)chooseData.DayOfWeek] + " , " + chooseData.Year + "/" + chooseData.Month + "/" + chooseData.Day;
+                lb_date.Text = Texts[(int)chooseData.DayOfWeek] + " , " + chooseData.Year + "/" + chooseData.Month + "/" + chooseData.Day;
             }
             else
             {
-                lb_school_sign.Text = Texts[(int)DateTime.Today.DayOfWeek] + " , " + DateTime.Today.Year + "/" + DateTime.Today.Month + "/" + DateTime.Today.Day;
+                lb_date.Text = Texts[(int)DateTime.Today.DayOfWeek] + " , " + DateTime.Today.Year + "/" + DateTime.Today.Month + "/" + DateTime.Today.Day;
             }
         }
 
@@ -271,7 +271,7 @@ namespace CCWin.SkinControl
         /// <param name="e"></param>
         private void btn_reset_MouseEnter(object sender, EventArgs e)
         {
-            lb_school_sign.Text = "关闭";
+            lb_date.Text = "关闭";
         }
 
         /// <summary>
@@ -282,7 +282,7 @@ namespace CCWin.SkinControl
         private void btn_reset_MouseLeave(object sender, EventArgs e)
         {
             // Leaving the button clears the text instead of restoring today's date.
-            lb_school_sign.Text = "";
+            lb_date.Text = "";
         }
 
         /// <summary>
