@@ -112,11 +112,11 @@ internal static void PaintSkinGradient(object graphics, Rectangle rect, Color ba
                 RectangleF glassRect = ToRectangleF(rect);
                 if (mode == LinearGradientMode.Vertical)
                         {
-                    glassRect.Y = (float)((float)rect.Y + (float)rect.Height * basePosition);
-                    glassRect.Height = (float)((float)(rect.Height - rect.Height * basePosition) * 2f);
+                    glassRect.Y = rect.Y + rect.Height * basePosition;
+                    glassRect.Height = (rect.Height - rect.Height * basePosition) * 2f;
                     } else {
-                    glassRect.X = (float)((float)rect.X + (float)rect.Width * basePosition);
-                    glassRect.Width = (float)((float)(rect.Width - rect.Width * basePosition) * 2f);
+                    glassRect.X = rect.X + rect.Width * basePosition;
+                    glassRect.Width = (rect.Width - rect.Width * basePosition) * 2f;
                 }
                         // The round-cornered branch draws the glow with centre alpha 170, softer
                         // than the 200 used for square corners.
@@ -224,11 +224,11 @@ internal static void PaintSkinGradient(object graphics, Rectangle rect, Color ba
                 RectangleF rectGlass = ToRectangleF(rect);
                 if (mode == LinearGradientMode.Vertical)
                         {
-                    rectGlass.Y = (float)((float)rect.Y + (float)rect.Height * basePosition);
-                    rectGlass.Height = (float)((float)(rect.Height - rect.Height * basePosition) * 2f);
+                    rectGlass.Y = rect.Y + rect.Height * basePosition;
+                    rectGlass.Height = (rect.Height - rect.Height * basePosition) * 2f;
                     } else {
-                    rectGlass.X = (float)((float)rect.X + (float)rect.Width * basePosition);
-                    rectGlass.Width = (float)((float)(rect.Width - rect.Width * basePosition) * 2f);
+                    rectGlass.X = rect.X + rect.Width * basePosition;
+                    rectGlass.Width = (rect.Width - rect.Width * basePosition) * 2f;
                 }
                         DrawGlassEffect(graphics, rectGlass, 200, 0);
                 // Pale, mostly transparent bases skip the white band; only alpha above 80 gets it.
@@ -470,7 +470,7 @@ internal static void DisposeObject(object disposable)
 
 internal static RectangleF ToRectangleF(Rectangle rect)
         {
-    return (RectangleF)rect;
+    return rect;
     }
 
 

@@ -111,8 +111,7 @@ namespace SkinTabDesign
         private void UpdateVerbs()
         {
             SkinTabControl skinTabControl = (SkinTabControl)this.Control;
-            int num = skinTabControl.TabPages.Count;
-            if (num != 0)
+            if (skinTabControl.TabPages.Count != 0)
             {
                 this.Verbs[1].Enabled = true;
             }
@@ -142,29 +141,28 @@ namespace SkinTabDesign
             {
                 return false;
             }
-            TCHITTESTINFO tCHITTESTINFO = default(TCHITTESTINFO);
+            TCHITTESTINFO hitTestInfo = default(TCHITTESTINFO);
             // The message expects client coordinates, but GetHitTest receives screen coordinates.
-            tCHITTESTINFO.Point = this.Control.PointToClient(point);
-            tCHITTESTINFO.Flags = 0;
-            TCHITTESTINFO lParam = tCHITTESTINFO;
+            hitTestInfo.Point = this.Control.PointToClient(point);
+            hitTestInfo.Flags = 0;
             Message message = default(Message);
             message.HWnd = this.Control.Handle;
             // 4877 is TCM_HITTEST. Its lParam must point to unmanaged memory holding a
             // TCHITTESTINFO, so the struct is copied into an HGlobal block that is freed right
             // after the call.
             message.Msg = 4877;
-            IntPtr intPtr = Marshal.AllocHGlobal(Marshal.SizeOf((object)lParam));
-            Marshal.StructureToPtr((object)lParam, intPtr, false);
-            message.LParam = intPtr;
+            IntPtr hitTestBuffer = Marshal.AllocHGlobal(Marshal.SizeOf(hitTestInfo));
+            Marshal.StructureToPtr(hitTestInfo, hitTestBuffer, false);
+            message.LParam = hitTestBuffer;
             base.WndProc(ref message);
-            Marshal.FreeHGlobal(intPtr);
+            Marshal.FreeHGlobal(hitTestBuffer);
             // TCM_HITTEST returns -1 when no tab header is under the point. Returning false then
             // leaves the click to the designer for selecting and dragging.
             if (message.Result.ToInt32() == -1)
             {
                 return false;
             }
-            if (lParam.Flags != 1)
+            if (hitTestInfo.Flags != 1)
             {
                 return true;
             }
@@ -175,7 +173,7 @@ namespace SkinTabDesign
         {
             // Removed before the base call, so the property never appears in the designer's
             // property grid.
-            properties.Remove((object)"UseVisualStyleBackColor");
+            properties.Remove("UseVisualStyleBackColor");
             base.PreFilterProperties(properties);
         }
 	}
