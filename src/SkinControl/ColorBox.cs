@@ -82,11 +82,9 @@ namespace CCWin.SkinControl
            
             try
             {
-                Rectangle r2 = this.ClientRectangle;
-              
 
                 mpos = e.Location;
-                if (!r2.Contains(mpos))
+                if (!this.ClientRectangle.Contains(mpos))
                     return;
 
                 c = _SelectColors.GetPixel(mpos.X, mpos.Y);

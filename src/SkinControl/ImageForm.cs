@@ -46,8 +46,7 @@ namespace CCWin.SkinControl {
 
 		void OnMouseMoveHandler(object sender, MouseEventArgs e) {
 			if (!isDragging) return;
-			Point location = e.Location;
-			int distance = Math.Abs(location.X - mouseDownLocation.X) + Math.Abs(e.Location.Y - mouseDownLocation.Y);
+			int distance = Math.Abs(e.Location.X - mouseDownLocation.X) + Math.Abs(e.Location.Y - mouseDownLocation.Y);
 			// Ignore moves of under 4 pixels in total (X plus Y) so small jitter doesn't shift the
 			// window.
 			if (distance < 4) return;
